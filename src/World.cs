@@ -8,7 +8,7 @@ namespace The_Sidewalk {
     /// timer that paces each plain stretch.
     /// </summary>
     class World {
-        private const int LEVELCOUNT = 100;
+        public const int LEVELCOUNT = 100;
         private Shop[] shops;
         private String[] animation;
         private String currentFrame;
@@ -27,9 +27,9 @@ namespace The_Sidewalk {
             this.animationCounter = 0;
 
             for (int i = 0; i < animation.Length; i++) {
-                // Paths run res\street_anim_000.txt through res\street_anim_006.txt; a missing
+                // Paths run res/street_anim_000.txt through res/street_anim_006.txt; a missing
                 // file throws here and the World is never built.
-                using(StreamReader sr = new StreamReader("res\\street_anim_00" + i + ".txt")) {
+                using(StreamReader sr = new StreamReader("res/street_anim_00" + i + ".txt")) {
                     animation[i] = sr.ReadToEnd();
                 }
             }
@@ -65,7 +65,6 @@ namespace The_Sidewalk {
                 GameMgr.Instance.Male.Update();
                 GameMgr.Instance.Female.Update();
                 currentShop.Draw();
-                currentShop.DrawGui();
             }
             currentShop.DrawGui();
         }
