@@ -88,8 +88,8 @@ namespace The_Sidewalk {
                 GameMgr.Instance.printStats();
                 time = timer.ElapsedMilliseconds;
                 animationCounter++;
-                // Wraps at 7 to match the seven loaded frames.
-                if (animationCounter == 7) {
+                // Wraps after the last loaded frame.
+                if (animationCounter == animation.Length) {
                     animationCounter = 0;
                 }
                 System.Threading.Thread.Sleep(200);
