@@ -46,7 +46,7 @@ namespace The_Sidewalk {
                 }
             }
             // Next's upper bound is exclusive, so this yields 1 to 4, giving 1000 to 4000 ms.
-            this.targetTime = (RandNum.Instance.rnd.Next(1, 5)) *1000;
+            this.targetTime = RandNum.Instance.rnd.Next(1, 5) * 1000;
             this.currentShop = shops[0];
         }
         public void Update() {
